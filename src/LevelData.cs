@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class LevelData
 {
-	private const int MAX_COUNT_UNITS = 24;
+	private const int MAX_COUNT_UNITS = 25;
 
 	public struct THE_WAVES
 	{

@@ -8,9 +8,9 @@ public class level21 : MonoBehaviour
 {
 	/// <summary>
 	/// This sizes both coefficient arrays and bounds the copy loop in InitLevelData. Unit numbers 0
-	/// to 23 are the valid indexes.
+	/// to 24 are the valid indexes.
 	/// </summary>
-	private const int MAX_COUNT_UNITS = 24;
+	private const int MAX_COUNT_UNITS = 25;
 	private const int MAX_COUNT_TOWERS = 6;
 	/// <summary>
 	/// This must match the four iPointsNPathM arrays per route and the second dimension of PathMap.
@@ -101,7 +101,7 @@ public class level21 : MonoBehaviour
 	private void InitData()
 	{
 		MONEY_UNIT_COEFFICIENT = new float[MAX_COUNT_UNITS];
-		// Indexes 18 to 23 repeat the values of 2 to 7 in both coefficient tables. A change to one
+		// Indexes 18 to 24 repeat the values of 2 to 8 in both coefficient tables. A change to one
 		// of a pair should be mirrored in its partner.
 		MONEY_UNIT_COEFFICIENT[0] = 1f; // Quick
 		MONEY_UNIT_COEFFICIENT[1] = 1f; // Quick
@@ -119,6 +119,7 @@ public class level21 : MonoBehaviour
 		MONEY_UNIT_COEFFICIENT[23] = 2.5f; // Light Armored (Hard to Kill)
 		
 		MONEY_UNIT_COEFFICIENT[8] = 2f; // Small Splendid: 2
+		MONEY_UNIT_COEFFICIENT[24] = 2f; // Small Splendid (Hard to Kill): 2
 		MONEY_UNIT_COEFFICIENT[9] = 2f; // Color: 2
 		MONEY_UNIT_COEFFICIENT[10] = 2f; // Color (Hard to kill): 2
 		MONEY_UNIT_COEFFICIENT[11] = 2f; // Teleported: 2
@@ -148,6 +149,7 @@ public class level21 : MonoBehaviour
 		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[23] = 2.05f; // Light Armored (Hard to Kill)
 		
 		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[8] = 1.65f; // Small Splendid
+		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[24] = 1.65f; // Small Splendid (Hard to Kill)
 		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[9] = 1.35f; // Color
 		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[10] = 1f; // Color (Hard to Kill)
 		DIFFICULTY_UNIT_HEALTH_COEFFICIENT[11] = 1.5f; // Hard to Kill

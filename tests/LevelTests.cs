@@ -30,6 +30,15 @@ public class LevelTests
 		Assert.Equal(new float[] { 11, 1 }, levelData.WAVES_UNITS[4, 0]);
 		Assert.Null(levelData.WAVES_UNITS[0, 0]);
 		Assert.Equal(new float[] { 17, 0.01f, 17, 0.01f, 17, 0.01f, 17, 0.01f, 17, 0.01f }, levelData.WAVES_UNITS[29, 2]);
+		// Every unit that a wave sends has its money and health coefficients.
+		foreach(float[] units in levelData.WAVES_UNITS)
+		{
+			for(int i=0; units != null && i<units.Length; i+=levelData.mountNumberPrefab)
+			{
+				Assert.True(levelData.MONEY_UNIT_COEFFICIENT[(int)units[i]] > 0);
+				Assert.True(levelData.DIFFICULTY_UNIT_HEALTH_COEFFICIENT[(int)units[i]] > 0);
+			}
+		}
 	}
 
 	[Fact]
