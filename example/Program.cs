@@ -1,5 +1,5 @@
-// The start: does the Unity engine's part for the project's two jobs, level 21's load and the
-// analytics reports. Usage: dotnet run --project example -- [ProductName] [ProductVersion]
+// Does the Unity engine's part: loads level 21 and prints it, then sends the analytics reports.
+// Usage: dotnet run --project example -- [ProductName] [ProductVersion]
 using System;
 using System.Collections.Generic;
 using System.IO;
